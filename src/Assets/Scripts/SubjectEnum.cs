@@ -1,0 +1,14 @@
+namespace Assets.Scripts
+{
+    /// <summary>
+    /// PlayNextSubject moves through these in order and stays on SubjectE.
+    /// </summary>
+    public enum SubjectEnum
+    {
+        SubjectA,
+        SubjectB,
+        SubjectC,
+        SubjectD,
+        SubjectE,
+    }
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Held as playerVoiceType on OptionsManager and not written to PlayerPrefs.
+/// </summary>
+public enum VoiceType
+{
+    NORMAL,
+    SCREAMING,
+    ROBOT
+}
