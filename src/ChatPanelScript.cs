@@ -64,6 +64,9 @@ public class ChatPanelScript : MonoBehaviour
 		{
 			Debug.LogError("Scroll View object inside ScrollOption not found!");
 		}
+
+		// The story starts once this panel is registered, so its first message shows here.
+		_ = SingletonManager.Singleton.gameOrchestration.StartGameAsync();
 	}
 
 	public void AddMessage(Assets.Prefab.Models.Message message)
@@ -97,7 +100,7 @@ public class ChatPanelScript : MonoBehaviour
 	private void PlaySound(Assets.Prefab.Models.MessageType type)
     {
 		// The sound volume is reapplied on every message so option changes take effect at once.
-		AudioSource.volume = (float)SingletonManager.Singleton.optionsManager.sounds_volume;
+		AudioSource.volume = (float)SingletonManager.Singleton.optionsManager.sounds_volume / 100.0f;
 		switch (type)
         {
             case Assets.Prefab.Models.MessageType.Sent:

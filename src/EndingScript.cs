@@ -22,9 +22,6 @@ public class EndingScript : MonoBehaviour
 	// Start is called before the first frame update
 	void Start()
     {
-		// The options value is cast to float because AudioSource.volume takes a float; it is read
-		// once here, so later option changes are not picked up.
-		AudioSource.volume = (float)SingletonManager.Singleton.optionsManager.music_volume;
 		AudioSource.enabled = true;
 		// Registering the callback here means GameOver can only run once this ending object has
 		// started.
@@ -36,6 +33,8 @@ public class EndingScript : MonoBehaviour
 
 	public void GameOver()
 	{
+		// The music percent is read when the game ends, so a volume saved during the game applies.
+		AudioSource.volume = (float)SingletonManager.Singleton.optionsManager.music_volume / 100.0f;
 		var points = SingletonManager.Singleton.gameOrchestration.Points;
 		// The three checks are mutually exclusive, so exactly one sprite and clip is chosen for
 		// any points value.

@@ -30,8 +30,8 @@ public class GameOrchestrationScript : MonoBehaviour
     void Start()
     {
         // Assigned in Start, so OptionSelected is null until then. It lets callers fire a
-        // selection without awaiting it.
-        OptionSelected = async (option) => await SelectOptionAsync(option);
+        // selection without awaiting it; the next subject's options follow the selection.
+        OptionSelected = async (option) => { await SelectOptionAsync(option); await PlayNextSubject(); };
     }
 
     // Update is called once per frame

@@ -10,6 +10,7 @@ public class OptionButtonScript : MonoBehaviour
 	public void onClick()
 	{
 		Debug.Log("Clicked");
+		SingletonManager.Singleton.gameOrchestration.OptionSelected(option);
 	}
 
 	/// <summary>
