@@ -30,7 +30,7 @@ public class GameOrchestrationScript : MonoBehaviour
     void Start()
     {
         // Assigned in Start, so OptionSelected is null until then. It lets callers fire a
-        // selection without awaiting it; the next subject's options follow the selection.
+        // selection without awaiting it.
         OptionSelected = async (option) => { await SelectOptionAsync(option); await PlayNextSubject(); };
     }
 
