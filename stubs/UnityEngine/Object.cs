@@ -9,8 +9,6 @@ namespace UnityEngine
     {
         public virtual string name { get; set; }
 
-        public override string ToString() => name;
-
         /// <summary>
         /// Clones the original's whole object, its components' field values and its children, as a
         /// new root, and returns the clone's component that matches the original.
