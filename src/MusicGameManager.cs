@@ -34,10 +34,12 @@ public class MusicGameManager : MonoBehaviour
 
 	private void PlayMusic(AudioSource AS)
 	{
-		// All three sources are stopped first so only the requested track is audible.
+		// All three sources and any fade still running are stopped first so only the requested
+		// track is audible and only one fade sets its volume.
 		inGameAS.Stop();
 		negativeAS.Stop();
 		neutralAS.Stop();
+		StopAllCoroutines();
 		StartCoroutine(startMusic(AS));
 	}
 

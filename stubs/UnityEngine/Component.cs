@@ -79,5 +79,7 @@ namespace UnityEngine
         internal override void OnEnabled() => Engine.Call(this, "OnEnable");
 
         public void StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
+
+        public void StopAllCoroutines() => Engine.StopCoroutines(this);
     }
 }

@@ -135,6 +135,8 @@ namespace UnityEngine
                 routines.Add(routine);
         }
 
+        internal static void StopCoroutines(MonoBehaviour owner) => routines.RemoveAll(routine => routine.owner == owner);
+
         /// <summary>Resumes the coroutines that wait for a fixed step, or the others.</summary>
         private static void Resume(bool fixedStep)
         {
