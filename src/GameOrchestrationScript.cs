@@ -96,7 +96,7 @@ public class GameOrchestrationScript : MonoBehaviour
             // the catch ignores that along with any subscriber exception.
             HealthChange(Points);
         }
-        catch (Exception _) { }
+        catch (Exception) { }
 
         // MessagesToSend must not be null. Responses and ResultOptions may be null.
         foreach (var msg in selectedOption.MessagesToSend)
@@ -170,7 +170,7 @@ public class GameOrchestrationScript : MonoBehaviour
             // changes.
             GameOver();
         }
-        catch (Exception _) { }
+        catch (Exception) { }
 
         SingletonManager.Singleton.screenManager.ChangeScreen(Screen.END);
         Debug.Log(string.Format("END REACHED POINTS {0}", Points));
