@@ -22,9 +22,9 @@ public class GameOrchestrationScript : MonoBehaviour
 
     private SubjectEnum currentSubject = SubjectEnum.SubjectA;
 
-    public System.Action<float> HealthChange;
+    public Action<float> HealthChange;
 
-    public System.Action GameOver;
+    public Action GameOver;
 
     // Start is called before the first frame update
     void Start()
