@@ -100,7 +100,7 @@ public class ChatPanelScript : MonoBehaviour
 	private void PlaySound(Assets.Prefab.Models.MessageType type)
     {
 		// The sound volume is reapplied on every message so option changes take effect at once.
-		AudioSource.volume = (float)SingletonManager.Singleton.optionsManager.sounds_volume / 100.0f;
+		AudioSource.volume = SingletonManager.Singleton.optionsManager.sounds_volume / 100.0f;
 		switch (type)
         {
             case Assets.Prefab.Models.MessageType.Sent:

@@ -34,7 +34,7 @@ public class EndingScript : MonoBehaviour
 	public void GameOver()
 	{
 		// The music percent is read when the game ends, so a volume saved during the game applies.
-		AudioSource.volume = (float)SingletonManager.Singleton.optionsManager.music_volume / 100.0f;
+		AudioSource.volume = SingletonManager.Singleton.optionsManager.music_volume / 100.0f;
 		var points = SingletonManager.Singleton.gameOrchestration.Points;
 		// The three checks are mutually exclusive, so exactly one sprite and clip is chosen for
 		// any points value.

@@ -36,14 +36,14 @@ public class OptionVolume : MonoBehaviour
         if (audioType == AudioType.SOUND)
             audioSource.volume =
                 originalVolume *
-                ((float)SingletonManager.Singleton.optionsManager.master_volume / 100.0f) *
-                ((float)SingletonManager.Singleton.optionsManager.sounds_volume / 100.0f);
+                (SingletonManager.Singleton.optionsManager.master_volume / 100.0f) *
+                (SingletonManager.Singleton.optionsManager.sounds_volume / 100.0f);
         else if (audioType == AudioType.MUSIC)
         {
             audioSource.volume =
                 originalVolume *
-                ((float)SingletonManager.Singleton.optionsManager.master_volume / 100.0f) *
-                ((float)SingletonManager.Singleton.optionsManager.music_volume / 100.0f);
+                (SingletonManager.Singleton.optionsManager.master_volume / 100.0f) *
+                (SingletonManager.Singleton.optionsManager.music_volume / 100.0f);
         }
     }
 }
