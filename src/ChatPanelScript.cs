@@ -38,17 +38,17 @@ public class ChatPanelScript : MonoBehaviour
 		Chat = SingletonManager.Singleton.gameOrchestration.chatHistory.ToArray();
 		// The lookup path Scroll View/Viewport/Content must match the prefab hierarchy, or
 		// chatScroll stays null and AddMessage will fail.
-		var scrollOption = transform.Find("Scroll View");
+		var scrollView = transform.Find("Scroll View");
 
-		if (scrollOption != null)
+		if (scrollView != null)
 		{
-			var viewport = scrollOption.gameObject.transform?.Find("Viewport");
+			var viewport = scrollView.Find("Viewport");
 
 			if (viewport != null)
 			{
-				// Transform.Find returns null when Content is missing, and reading .transform on
+				// Transform.Find returns null when Content is missing, and reading .gameObject on
 				// that null throws before the null check below is reached.
-				chatScroll = viewport.transform.Find("Content").transform?.gameObject;
+				chatScroll = viewport.Find("Content").gameObject;
 
 				if (chatScroll == null)
 				{

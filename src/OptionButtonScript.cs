@@ -20,11 +20,11 @@ public class OptionButtonScript : MonoBehaviour
 	{
 		this.option = option;
 		target = transform;
-		this.gameObject.transform.position = new Vector3(x, y, 20f);
+		transform.position = new Vector3(x, y, 20f);
 		UnityEngine.UI.Text buttonText = GetComponentInChildren<UnityEngine.UI.Text>();
 		// Shows the text of the first non-automatic message; a null option or no such message
 		// gives an empty label.
-		buttonText.text = option?.MessagesToSend.Where(m => !m.Automatic)?.FirstOrDefault()?.Text ?? "";
+		buttonText.text = option?.MessagesToSend.Where(m => !m.Automatic).FirstOrDefault()?.Text ?? "";
 	}
 
 	private void OnGUI()

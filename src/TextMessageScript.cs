@@ -10,12 +10,12 @@ public class TextMessageScript : MonoBehaviour
 	{
 		// The message text is applied in Start, so it must be set before the first frame, as
 		// AddMessage does right after instantiating.
-		var TextPanelObject = transform?.Find("TextPanel");
+		var textPanel = transform.Find("TextPanel");
 
-		if(TextPanelObject != null)
+		if(textPanel != null)
         {
 			// Only the first Text component under TextPanel receives the message.
-			var textField = TextPanelObject.transform.GetComponentsInChildren<Text>().FirstOrDefault();
+			var textField = textPanel.GetComponentsInChildren<Text>().FirstOrDefault();
             if (textField != null)
             {
 				textField.text = message;
